@@ -33,7 +33,17 @@ namespace Travelport.Smartpoint.Plugins.AutoReceived
         {
             // Initialice
             Tracing.LogInformation("*Auto Received* Initialized.");
+            this.factory = new GalileoFactory();
             CoreHelper.Instance.TerminalCommunication.OnTerminalPreSend += new EventHandler<TerminalEventArgs>(this.TerminalCommunication_TerminalPreSend);
+        }
+
+        /// <summary> Sends R.AUTO to the host before an entry that ends the booking. </summary>
+        private void TerminalCommunication_TerminalPreSend(object sender, TerminalEventArgs e)
+        {
+            if (this.pattern.IsMatch(e.TerminalEntry))
+            {
+                this.factory.SendTerminalEntry("R.AUTO");
+            }
         }
 
         /// <summary> Terminal commands that trigger the auto received entry. </summary>
